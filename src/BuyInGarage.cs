@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class BuyInGarage : Button1
+{
+	public CarList carList;
+
+	public override void ButtonClick ()
+	{
+		carList.BuyCar();
+	}
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class CancelRace : Button1
+{
+	public Missions missions;
+	public override void ButtonClick ()
+	{
+		missions.CancelRace();
+	}
+}
