@@ -1,0 +1,1 @@
+public enum Location {MainMenu, Garage, Preview, Pause, MissionEnd, Quit, MoreGames}
