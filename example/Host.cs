@@ -230,7 +230,7 @@ public static class Host
 			switch(words[0]){
 			case "tap": Tap(arg); break;
 			case "drive": Drive(arg); break;
-			case "wait": Wait(float.Parse(arg, CultureInfo.InvariantCulture)); break;
+			case "wait" when float.TryParse(arg, NumberStyles.Float, CultureInfo.InvariantCulture, out float seconds): Wait(seconds); break;
 			case "show": Show(); break;
 			default: Console.WriteLine("Commands: tap NAME, drive NAME, wait SECONDS, show"); break;
 			}

@@ -133,6 +133,8 @@ public class AdsManager : MonoBehaviour
 						Advertisement.Show();
 					}
 					Invoke("ExitFromApp",5f);
+				}else{
+					ExitFromApp();
 				}
 				break;
 			case Location.MoreGames:
@@ -145,6 +147,8 @@ public class AdsManager : MonoBehaviour
 		}else{
 			if(loc==Location.MoreGames){
 				Chartboost.showMoreApps(CBLocation.Default);
+			}else if(loc==Location.Quit){
+				ExitFromApp();
 			}
 		}
 	}

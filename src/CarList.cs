@@ -63,7 +63,7 @@ public class CarList : MonoBehaviour {
 			PlayerPrefs.SetString(VF,Utilities.Md5Sum(carListStr));
 		}
 		
-		for(i=0;i<carList.Length;i++){
+		for(i=0;i<carList.Length && i<carListStr.Length;i++){
 			if(carListStr[i].Equals('0')){
 				carList[i].gameObject.GetComponent<CarLocked>().Locked();
 			}else if(carListStr[i].Equals('1')){

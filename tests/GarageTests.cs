@@ -74,5 +74,11 @@ public class GarageTests : GameTest
 		AssertCar("Car0", null, "Select");
 		Assert.Equal("100", PlayerPrefs.GetString("carListStr"));
 		Assert.Equal(0, PlayerPrefs.GetInt("playerCar"));
+		PlayerPrefs.SetString("carListStr", "11");
+		PlayerPrefs.SetString(Utilities.carListStrVerifyField, Utilities.Md5Sum("11"));
+		Press("Back");
+		Press("Garage");
+		Press("Prev");
+		AssertCar("Car2", "Buy 1000", null);
 	}
 }

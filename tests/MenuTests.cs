@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using UnityEngine;
 using UnityEngine.Advertisements;
 using Xunit;
@@ -7,7 +9,11 @@ public class MenuTests : GameTest
 	[Fact]
 	public void StartKeepsOneAdsManagerAndLoadsTheMenu ()
 	{
-		Host.Boot();
+		File.Delete("PlayerPrefs.txt");
+		Console.SetIn(new StringReader("wait\n"));
+		Host.Main();
+		Assert.Contains("Commands:", Output());
+		Assert.True(File.Exists("PlayerPrefs.txt"));
 		AdsManager ads = AdsManager.Instance;
 		Assert.Equal("menu", Application.loadedLevelName);
 		Assert.True(Advertisement.isReady());
@@ -87,7 +93,7 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void QuitShowsTheVideoAndQuitsFiveSecondsLater ()
+	public void QuitShowsTheVideoAndQuitsFiveSecondsLaterOrAtOnceWithoutIt ()
 	{
 		Host.Boot();
 		Host.Wait(1);
@@ -97,6 +103,17 @@ public class MenuTests : GameTest
 		Host.Wait(4.5f);
 		Assert.False(Application.quit);
 		Host.Wait(1);
+		Assert.True(Application.quit);
+		NewStart();
+		Host.Boot();
+		AdsManager.Instance.adsAtQuit = false;
+		Application.LoadLevel("quit");
+		Host.Frame();
+		Assert.True(Application.quit);
+		Application.quit = false;
+		AdsManager.Instance.SetAdsStateOff();
+		Application.LoadLevel("quit");
+		Host.Frame();
 		Assert.True(Application.quit);
 	}
 
