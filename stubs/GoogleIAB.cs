@@ -15,7 +15,6 @@ public class GoogleIAB
 			Debug.Log("GoogleIAB: purchase of " + sku + " was not paid");
 			return;
 		}
-		Debug.Log("GoogleIAB: purchase of " + sku + " paid");
 		AdsManager.Instance.SetAdsStateOff();
 	}
 }
