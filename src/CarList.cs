@@ -45,22 +45,22 @@ public class CarList : MonoBehaviour {
 		
 		string verifyString = null;
 		string verifyHash = null;
-		string VF = Utilities.carListStrVerifyField;
+		string verifyField = Utilities.carListStrVerifyField;
 		if(PlayerPrefs.HasKey("carListStr"))
 		{
 			carListStr = PlayerPrefs.GetString("carListStr");
 			verifyHash = Utilities.Md5Sum(carListStr);
 		}
-		if(PlayerPrefs.HasKey(VF))
+		if(PlayerPrefs.HasKey(verifyField))
 		{
-			verifyString = PlayerPrefs.GetString(VF);
+			verifyString = PlayerPrefs.GetString(verifyField);
 		}
 		
 		if(verifyHash != null && !verifyHash.Equals(verifyString) || verifyHash == null)
 		{
 			carListStr = tempField;
 			PlayerPrefs.SetString("carListStr",carListStr);
-			PlayerPrefs.SetString(VF,Utilities.Md5Sum(carListStr));
+			PlayerPrefs.SetString(verifyField,Utilities.Md5Sum(carListStr));
 		}
 		
 		for(i=0;i<carList.Length && i<carListStr.Length;i++){
@@ -78,21 +78,21 @@ public class CarList : MonoBehaviour {
 	{
 		string verifyString = null;
 		string verifyHash = null;
-		string VF = Utilities.playerCarVerifyField;
+		string verifyField = Utilities.playerCarVerifyField;
 		if(PlayerPrefs.HasKey("playerCar"))
 		{
 			currentCar = PlayerPrefs.GetInt("playerCar");
-			verifyHash = Utilities.Md5Sum((""+currentCar+""));
+			verifyHash = Utilities.Md5Sum(currentCar.ToString());
 		}
-		if(PlayerPrefs.HasKey(VF))
+		if(PlayerPrefs.HasKey(verifyField))
 		{
-			verifyString = PlayerPrefs.GetString(VF);
+			verifyString = PlayerPrefs.GetString(verifyField);
 		}
 		if(verifyHash != null && !verifyHash.Equals(verifyString))
 		{
 			currentCar = 0;
 			PlayerPrefs.SetInt("playerCar",currentCar);
-			PlayerPrefs.SetString(VF,Utilities.Md5Sum((""+currentCar+"")));
+			PlayerPrefs.SetString(verifyField,Utilities.Md5Sum(currentCar.ToString()));
 		}
 	}
 
@@ -121,7 +121,7 @@ public class CarList : MonoBehaviour {
 	public void ChooseCar()
 	{
 		PlayerPrefs.SetInt("playerCar",currentCar);
-		PlayerPrefs.SetString(Utilities.playerCarVerifyField,Utilities.Md5Sum((""+currentCar+"")));
+		PlayerPrefs.SetString(Utilities.playerCarVerifyField,Utilities.Md5Sum(currentCar.ToString()));
 		Application.LoadLevel("menu");
 	}
 
