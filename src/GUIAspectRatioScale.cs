@@ -9,17 +9,17 @@ public class GUIAspectRatioScale : MonoBehaviour {
 	void Start () {
 		if(GUITextureExist())
 		{
-			Texture2D text = (Texture2D) guiTexture.texture;
+			Texture texture = guiTexture.texture;
 			float percent = sizePercent*0.01f;
 			if(sizeBy==SizeBy.Width){
 				scaleOnRatio1 = new Vector3(
 					percent,
-					percent * ((float) text.height / (float) text.width),
+					percent * ((float) texture.height / texture.width),
 					1f
 				);
 			}else if(sizeBy==SizeBy.Height){
 				scaleOnRatio1 =	new Vector3(
-					percent * ((float) text.width / (float) text.height),
+					percent * ((float) texture.width / texture.height),
 					percent,
 					1f
 				);
@@ -33,14 +33,14 @@ public class GUIAspectRatioScale : MonoBehaviour {
 	{
 		if(sizeBy==SizeBy.Width)
 		{
-			float ratio = (float) Screen.width / (float) Screen.height;
+			float ratio = (float) Screen.width / Screen.height;
 			transform.localScale = new Vector3(
 				scaleOnRatio1.x,
 				ratio * scaleOnRatio1.y,
 				1f
 			);		 
 		}else if(sizeBy==SizeBy.Height){
-			float ratio = (float) Screen.height / (float) Screen.width;
+			float ratio = (float) Screen.height / Screen.width;
 			transform.localScale = new Vector3(
 				ratio * scaleOnRatio1.x,
 				scaleOnRatio1.y,
@@ -51,10 +51,6 @@ public class GUIAspectRatioScale : MonoBehaviour {
 
 	bool GUITextureExist()
 	{
-		bool flag=false;
-		if(guiTexture && (guiTexture.texture != null) && !(guiTexture.texture.name.Equals(string.Empty))){
-			flag=true;
-		}
-		return flag;
+		return guiTexture && (guiTexture.texture != null) && !(guiTexture.texture.name.Equals(string.Empty));
 	}
 }
