@@ -4,7 +4,7 @@ public class FinishTrigger : MonoBehaviour
 {
 	public bool[] checkpoint;
 
-	private Transform guiController;
+	private Transform guiControllerT;
 	
 	void Start ()
 	{
@@ -14,7 +14,7 @@ public class FinishTrigger : MonoBehaviour
 	void InitGO()
 	{
 		try{
-			guiController = GameObject.Find("GUIController").transform;
+			guiControllerT = GameObject.Find("GUIController").transform;
 		}catch{
 			Debug.LogWarning("GameObject GUIController not found. This is NO GOOD !");
 		}
@@ -22,23 +22,19 @@ public class FinishTrigger : MonoBehaviour
 
 	void OnTriggerEnter (Collider other) {
 		if(other.tag=="CarCollider" && AllCheckPointsChecked()){
-			guiController.gameObject.SendMessage("RaceOver");
+			guiControllerT.gameObject.SendMessage("RaceOver");
 		}
 	}
 
 	bool AllCheckPointsChecked()
 	{
-		bool allPoints = false;
 		int goodPoint = 0;
-		foreach(bool T in checkpoint){
-			if(T){
+		foreach(bool passed in checkpoint){
+			if(passed){
 				goodPoint += 1;
 			}
 		}
-		if(goodPoint==checkpoint.Length){
-			allPoints=true;
-		}
-		return allPoints;
+		return goodPoint==checkpoint.Length;
 	}
 
 	public void SetCheckPointState(int _id)
