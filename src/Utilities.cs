@@ -6,9 +6,8 @@ public class Utilities
 	public static string carListStrVerifyField = "carListStrVerify";
 	public static string playerCarVerifyField = "playerCarVerify";
 
-	public static string Md5Sum(string strToEncrypt)
+	public static string Md5Sum(string text)
 	{
-		byte[] hashBytes = MD5.HashData(Encoding.UTF8.GetBytes(strToEncrypt));
-		return System.Convert.ToHexString(hashBytes).ToLower();
+		return System.Convert.ToHexString(MD5.HashData(Encoding.UTF8.GetBytes(text))).ToLower();
 	}
 }
