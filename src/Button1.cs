@@ -37,7 +37,7 @@ public class Button1 : MonoBehaviour {
 			originFontSize = guiText.fontSize;
 			guiText.fontSize = Mathf.RoundToInt (GetComponent<GUIText>().fontSize * 0.95f);
 			originFontColor = guiText.color;
-			guiText.color = new Color (255, 000, 000);
+			guiText.color = new Color (255, 0, 0);
 			buttonPressed = true;
 			ButtonClick();
 			Invoke("RestoreButtonState",clickDelay);
